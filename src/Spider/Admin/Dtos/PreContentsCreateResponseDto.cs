@@ -1,0 +1,32 @@
+using System;
+using Volo.Abp.Application.Dtos;
+using QuaviNia.XTime.Spider.Enum;
+
+namespace QuaviNia.XTime.Spider.Spider.Admin.Dtos
+{
+    /// <summary>
+    /// 预采集内容返回类型
+    /// </summary>
+    [Serializable]
+    public class PreContentsCreateResponseDto : EntityDto<Guid>
+    {
+        /// <summary>
+        /// SiteId and ChannelId appear only on the response side, so clients cannot set them on
+        /// create or update.
+        /// </summary>
+        public Guid SiteId { get; set; }
+        public Guid ChannelId { get; set; }
+        public Guid SourceSiteId { get; set; }
+        public string Title { get; set; }
+        public string Code { get; set; }
+        public string Url { get; set; }
+        public Guid? CorrespondingID { get; set; }
+        public string? CorrespondingTitle { get; set; }
+        public PreContentStatus Status { get; set; }
+        public DealStatus DealStatus { get; set; }
+        /// <summary>
+        /// Exposed on the response although no request shape sets it.
+        /// </summary>
+        public bool IsDeleted { get; set; }
+    }
+}

@@ -1,0 +1,43 @@
+using System;
+using System.ComponentModel;
+
+namespace QuaviNia.XTime.Spider.Spider.Admin.Dtos
+{
+    /// <summary>
+    /// 源站点请求类型
+    /// </summary>
+    [Serializable]
+    public class SourceSitesCreateRequestDto
+    {
+        /// <summary>
+        /// 频道ID
+        /// </summary>
+        [DisplayName("SourceSitesChannelId")]
+        public Guid ChannelId { get; set; }
+        /// <summary>
+        /// 标题
+        /// </summary>
+        [DisplayName("SourceSitesTitle")]
+        public string Title { get; set; }
+        /// <summary>
+        /// 唯一码，程序传入
+        /// </summary>
+        [DisplayName("SourceSitesCode")]
+        public string Code { get; set; }
+        /// <summary>
+        /// 域名
+        /// </summary>
+        [DisplayName("SourceSitesDomain")]
+        public string Domain { get; set; }
+        /// <summary>
+        /// LOGO
+        /// </summary>
+        [DisplayName("SourceSitesLogo")]
+        public string Logo { get; set; }
+        /// <summary>
+        /// 配置信息
+        /// </summary>
+        [DisplayName("SourceSitesConfig")]
+        public string? Config { get; set; }
+    }
+}
