@@ -1,9 +1,7 @@
 using System;
 using System.ComponentModel;
 using Volo.Abp.Application.Dtos;
-using Volo.Abp.Auditing;
 using Volo.Abp.Domain.Entities;
-using Volo.Abp.MultiTenancy;
 using QuaviNia.XTime.Spider.Enum;
 
 namespace QuaviNia.XTime.Spider.Spider.Admin.Dtos

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using Volo.Abp.Application.Dtos;
-using Volo.Abp.Auditing;
 using Volo.Abp.Domain.Entities;
 
 namespace QuaviNia.XTime.Spider.Spider.Admin.Dtos

@@ -1,9 +1,7 @@
 using System;
 using System.ComponentModel;
 using Volo.Abp.Application.Dtos;
-using Volo.Abp.Auditing;
 using Volo.Abp.Domain.Entities;
-using Volo.Abp.MultiTenancy;
 
 namespace QuaviNia.XTime.Spider.Spider.Admin.Dtos
 {
