@@ -9,6 +9,8 @@ namespace QuaviNia.XTime.Spider.EntityFrameworkCore;
 public class SpiderDbContext : DbContext
 {
     public DbSet<SourceSites> SourceSites => Set<SourceSites>();
+    public DbSet<PreContents> PreContents => Set<PreContents>();
+    public DbSet<PreContentInfos> PreContentInfos => Set<PreContentInfos>();
 
     public SpiderDbContext(DbContextOptions<SpiderDbContext> options) : base(options)
     {
@@ -17,5 +19,7 @@ public class SpiderDbContext : DbContext
     protected override void OnModelCreating(ModelBuilder modelBuilder)
     {
         modelBuilder.Entity<SourceSites>().HasQueryFilter(e => !e.IsDeleted);
+        modelBuilder.Entity<PreContents>().HasQueryFilter(e => !e.IsDeleted);
+        modelBuilder.Entity<PreContentInfos>().HasQueryFilter(e => !e.IsDeleted);
     }
 }
