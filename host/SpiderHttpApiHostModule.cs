@@ -17,7 +17,7 @@ public class SpiderHttpApiHostModule : AbpModule
     {
         var configuration = context.Services.GetConfiguration();
         context.Services.AddDbContext<SpiderDbContext>(options => options.UseSqlite(configuration.GetConnectionString("Default")));
-        context.Services.AddControllers();
+        context.Services.AddControllers(options => options.SuppressImplicitRequiredAttributeForNonNullableReferenceTypes = true);
     }
 
     public override void OnApplicationInitialization(ApplicationInitializationContext context)

@@ -73,6 +73,7 @@ public class PreContentsAdminTests : IClassFixture<SpiderApiFactory>
         Assert.Equal(new[] { "新闻A", "新闻B", "新闻C" }, await TitlesAsync($"&keyword={Uri.EscapeDataString("新闻")}"));
         Assert.Equal(new[] { "体育D", "新闻A", "新闻B" }, await TitlesAsync($"&status={(int)PreContentStatus.Collected}"));
         Assert.Equal(new[] { "新闻A", "新闻C" }, await TitlesAsync($"&keyword={Uri.EscapeDataString("新闻")}&dealStatus={(int)DealStatus.Treated}"));
+        Assert.Equal(HttpStatusCode.BadRequest, (await _client.GetAsync(Url)).StatusCode);
     }
 
     [Fact]

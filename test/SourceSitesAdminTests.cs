@@ -64,5 +64,6 @@ public class SourceSitesAdminTests : IClassFixture<SpiderApiFactory>
         var all = await _client.GetFromJsonAsync<PagedResultDto<SourceSitesPageResponseDto>>($"{SourceSitesUrl}?channelId={channelId}");
         Assert.Equal(4, all.TotalCount);
         Assert.Equal(new[] { "体育", "新闻A", "新闻B", "新闻C" }, all.Items.Select(s => s.Title).Order());
+        Assert.Equal(HttpStatusCode.BadRequest, (await _client.GetAsync(SourceSitesUrl)).StatusCode);
     }
 }

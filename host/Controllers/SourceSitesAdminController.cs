@@ -12,6 +12,7 @@ namespace QuaviNia.XTime.Spider.Spider;
 /// </summary>
 [RemoteService(Name = SpiderRemoteServiceConsts.RemoteServiceName)]
 [Area(SpiderRemoteServiceConsts.ModuleName)]
+[ApiController]
 [Route("api/spider/admin/source-sites")]
 public class SourceSitesAdminController : ControllerBase, ISourceSitesAdminAppService
 {

@@ -14,7 +14,7 @@ namespace QuaviNia.XTime.Spider.Spider.Admin.Dtos
         /// 渠道ID
         /// </summary>
         [Required(ErrorMessage = "{0}不能为空。")]
-        public Guid ChannelId { get; set; }
+        public Guid? ChannelId { get; set; }
         /// <summary>
         /// 关键字
         /// </summary>
